@@ -74,9 +74,8 @@ public static class LoggingUtilities
         if (_matchedLocations.ContainsKey(ip))
             return _matchedLocations[ip];
 
-        // An exception from this lookup is not caught here and lands in ParseLogFile's catch,
-        // which fails that whole file.
-        var record = _locationDatabase.City(ip);
+        // An address the database lacks (such as 127.0.0.1) gives no record and so blank columns.
+        _locationDatabase.TryCity(ip, out var record);
 
         // Any part may be missing for an address, so the null-conditional chain leaves that column
         // null instead of throwing; Region uses only the first subdivision.
@@ -187,12 +186,12 @@ public static class LoggingUtilities
         // Write the locations if we are appending to a fact table
         if (LoggingApplication.LocationAppendType == LocationAppendType.FactTable)
         {
-            // The table goes in SaveFilePath's folder and is named from SaveFileName, so
+            // The table goes in SaveFileName's folder beside the CSVs and is named from it, so
             // report.csv becomes report-IpLocations.csv.
             var fileName = Path.GetFileName(LoggingApplication.SaveFileName).Replace(".csv", "-IpLocations.csv");
 
-            // AppendText adds to an existing table rather than replacing it.
-            using (var streamWriter = File.AppendText(Path.GetDirectoryName(LoggingApplication.SaveFilePath) + "\\" + fileName))
+            // CreateText replaces an existing table, as the CSVs are made anew each run.
+            using (var streamWriter = File.CreateText(Path.GetDirectoryName(LoggingApplication.SaveFileName) + "\\" + fileName))
             {
                 CsvSerializer.SerializeToWriter<IList<LocationRecord>>(_matchedLocations.Values.ToList(), streamWriter);
             }
@@ -311,7 +310,7 @@ public static class LoggingUtilities
         if (firstTS == null)
             return DateTime.MinValue;
 
-        var fields = firstTS.Split(" ");
+        var fields = firstTS.Split(' ');
 
         return DateTime.Parse(fields[0] + " " + fields[1]);
     }
