@@ -66,7 +66,7 @@ public static class LoggingUtilities
             return null;
 
         // Ignore local networks
-        if(ip.StartsWith("10.") || ip.StartsWith("192.168.") || ip.StartsWith("172.16"))
+        if(ip.StartsWith("10.") || ip.StartsWith("192.168.") || System.Text.RegularExpressions.Regex.IsMatch(ip, @"^172\.(1[6-9]|2[0-9]|3[01])\."))
              return null;
 
         // Only addresses that reach the database are cached; excluded ranges return null earlier
@@ -218,7 +218,7 @@ public static class LoggingUtilities
                 while (parserEngine.MissingRecords)
                 {
                     // Parse the entire file into memory so that we don't have to enumerate in multiple places below.
-                    cvsRecords = parserEngine
+                    cvsRecords.AddRange(parserEngine
                                     .ParseLog().Select(rec => new HttpLogRecord
                                     {
                                         EventDateTime = rec.DateTimeEvent,
@@ -256,7 +256,7 @@ public static class LoggingUtilities
                                         OsFamily = GetUserAgent(rec.csUserAgent)?.OsFamily,
                                         OsVersion = GetUserAgent(rec.csUserAgent)?.OsVersion,
                                         VisitorKey = HashVisitorKey(rec.cIp, rec.csUserAgent, rec.DateTimeEvent.ToString("yyyyMMdd"))
-                                    }).ToList();
+                                    }));
 
                     // Number of lines actually iterated - result of the above statement
                     logFile.ActualNumberOfLines = cvsRecords.Count;
