@@ -211,14 +211,14 @@ public static class LoggingUtilities
             // Create the IIS parser
             using (ParserEngine parserEngine = new ParserEngine(logFile.FilePath))
             {
-                var cvsRecords = new List<HttpLogRecord>();
+                var csvRecords = new List<HttpLogRecord>();
 
                 // A record at 14:05:33 gets EventTime 14:05:33 and EventTimeKey 1405, and
                 // EventDateKey is its yyyyMMdd date as an int.
                 while (parserEngine.MissingRecords)
                 {
                     // Parse the entire file into memory so that we don't have to enumerate in multiple places below.
-                    cvsRecords.AddRange(parserEngine
+                    csvRecords.AddRange(parserEngine
                                     .ParseLog().Select(rec => new HttpLogRecord
                                     {
                                         EventDateTime = rec.DateTimeEvent,
@@ -259,11 +259,11 @@ public static class LoggingUtilities
                                     }));
 
                     // Number of lines actually iterated - result of the above statement
-                    logFile.ActualNumberOfLines = cvsRecords.Count;
+                    logFile.ActualNumberOfLines = csvRecords.Count;
                 }
 
                 // If parse error (ie. header different, no data returned)
-                if (cvsRecords.Count == 0)
+                if (csvRecords.Count == 0)
                     return logFile.FileName + " did not contain any valid log file entries.";
 
                 // If we are appending to an existing merged file, don't write the header.
@@ -277,7 +277,7 @@ public static class LoggingUtilities
                 {
                     // OmitHeaders is static per record type and set just above, so it decides this
                     // write; in a merged run only the first file finds the output empty.
-                    CsvSerializer.SerializeToWriter<IList<HttpLogRecord>>(cvsRecords.ConvertAll(x => x), streamWriter);
+                    CsvSerializer.SerializeToWriter<IList<HttpLogRecord>>(csvRecords.ConvertAll(x => x), streamWriter);
                 }
             }
         }
