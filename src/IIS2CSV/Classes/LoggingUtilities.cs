@@ -277,7 +277,7 @@ public static class LoggingUtilities
                 {
                     // OmitHeaders is static per record type and set just above, so it decides this
                     // write; in a merged run only the first file finds the output empty.
-                    CsvSerializer.SerializeToWriter<IList<HttpLogRecord>>(csvRecords.ConvertAll(x => x), streamWriter);
+                    CsvSerializer.SerializeToWriter<IList<HttpLogRecord>>(csvRecords, streamWriter);
                 }
             }
         }
