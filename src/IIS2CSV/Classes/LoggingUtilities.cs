@@ -105,18 +105,18 @@ public static class LoggingUtilities
              return _matchedUserAgents[userAgent];  
 
         // Parse the user agent
-        var resultCi = _uaParser.Parse(userAgent);
+        var clientInfo = _uaParser.Parse(userAgent);
 
         // Store the result
         UserAgentRecord ua = new()
         { 
-            DeviceFamily = resultCi.Device.Family,
-            BrowserFamily = resultCi.UA.Family,
-            BrowserMajorVersion = resultCi.UA.Major,
-            BrowserMinorVersion = resultCi.UA.Minor,
-            BrowserFull = resultCi.UA.Family +" "+ resultCi.UA.Major,
-            OsFamily = resultCi.OS.Family,
-            OsVersion = resultCi.OS.Major,
+            DeviceFamily = clientInfo.Device.Family,
+            BrowserFamily = clientInfo.UA.Family,
+            BrowserMajorVersion = clientInfo.UA.Major,
+            BrowserMinorVersion = clientInfo.UA.Minor,
+            BrowserFull = clientInfo.UA.Family +" "+ clientInfo.UA.Major,
+            OsFamily = clientInfo.OS.Family,
+            OsVersion = clientInfo.OS.Major,
         };
 
         // ParseLogFile calls this seven times per record, so caching means only the first call for
